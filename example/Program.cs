@@ -1,0 +1,14 @@
+// Does Unity's part: lays out the scene that ShowLost finds, then calls UserManager as the game's scripts do.
+using System;
+using UnityEngine;
+
+GameObject lost = new GameObject("Main Camera/Canvas/LostUIPanel");
+GameObject tools = new GameObject("Main Camera/Canvas/ToolsBtns");
+UserManager user = UserManager.Instance;
+foreach (string score in args) { if (int.Parse(score) > user.MaxScore) { user.MaxScore = int.Parse(score); } }
+Console.WriteLine("user id: " + user.UserID);
+Console.WriteLine("best score: " + user.MaxScore);
+Console.WriteLine("power-ups: " + user.Prop01 + " " + user.Prop02);
+user.ShowLost();
+Console.WriteLine("game status: " + user.GameStatus);
+Console.WriteLine("lost panel active: " + lost.activeSelf + ", tool buttons active: " + tools.activeSelf);

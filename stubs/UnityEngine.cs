@@ -1,0 +1,28 @@
+// A stand-in for Unity's engine, not Unity: only the members that this project calls, so that it runs outside Unity.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    // Keeps its keys in memory for the run.
+    public static class PlayerPrefs
+    {
+        static readonly Dictionary<string, object> keys = new Dictionary<string, object>();
+        public static int GetInt(string key) { return keys.TryGetValue(key, out object v) && v is int i ? i : 0; }
+        public static void SetInt(string key, int value) { keys[key] = value; }
+        public static string GetString(string key) { return keys.TryGetValue(key, out object v) && v is string s ? s : ""; }
+        public static void SetString(string key, string value) { keys[key] = value; }
+        public static bool HasKey(string key) { return keys.ContainsKey(key); }
+    }
+
+    // Known by its hierarchy path, such as "Main Camera/Canvas/ToolsBtns".
+    public class GameObject
+    {
+        static readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
+        public GameObject(string path) { scene[path] = this; }
+        public bool activeSelf { get; private set; } = true;
+        public GameObject gameObject { get { return this; } }
+        // As in Unity, only an active object is found.
+        public static GameObject Find(string path) { return scene.TryGetValue(path, out GameObject o) && o.activeSelf ? o : null; }
+        public void SetActive(bool value) { activeSelf = value; }
+    }
+}
