@@ -11,6 +11,8 @@ public class UserManagerTests
         user.MusicEnabled = 1; user.AudioEnabled = 0;
         Assert.Equal(1, user.MusicEnabled);
         Assert.Equal(0, user.AudioEnabled);
+        user.AudioEnabled = 1;
+        Assert.Equal(1, user.AudioEnabled);
     }
 
     [Fact]
