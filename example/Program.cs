@@ -5,7 +5,7 @@ using UnityEngine;
 GameObject lost = new GameObject("Main Camera/Canvas/LostUIPanel");
 GameObject tools = new GameObject("Main Camera/Canvas/ToolsBtns");
 UserManager user = UserManager.Instance;
-foreach (string score in args) { if (int.Parse(score) > user.MaxScore) { user.MaxScore = int.Parse(score); } }
+foreach (string score in args) { user.MaxScore = Math.Max(user.MaxScore, int.Parse(score)); }
 Console.WriteLine("user id: " + user.UserID);
 Console.WriteLine("best score: " + user.MaxScore);
 Console.WriteLine("power-ups: " + user.Prop01 + " " + user.Prop02);
