@@ -1,8 +1,9 @@
-// Does Unity's part: lays out the scene that ShowLost finds, then calls UserManager as the game's scripts do.
+// Does Unity's part, then calls UserManager as the game's scripts do.
 using System;
 using UnityEngine;
 
-GameObject lost = new GameObject("Main Camera/Canvas/LostUIPanel");
+new GameObject("Main Camera/Canvas");
+GameObject lost = new GameObject("Main Camera/Canvas/LostUIPanel"); lost.SetActive(false);
 GameObject tools = new GameObject("Main Camera/Canvas/ToolsBtns");
 UserManager user = UserManager.Instance;
 foreach (string score in args) { user.MaxScore = Math.Max(user.MaxScore, int.Parse(score)); }

@@ -50,8 +50,8 @@ public class UserManager
     /// </summary>
     public void ShowLost()
     {
-        // Find only locates active objects, so both paths must exist and be active when this runs.
-        UserManager.Instance.GameStatus = 1; GameObject.Find("Main Camera/Canvas/LostUIPanel").gameObject.SetActive(true);
+        // Find only locates active objects, so the hidden panel is found under its active Canvas.
+        UserManager.Instance.GameStatus = 1; GameObject.Find("Main Camera/Canvas").transform.Find("LostUIPanel").gameObject.SetActive(true);
         GameObject.Find("Main Camera/Canvas/ToolsBtns").gameObject.SetActive(false);
     }
 }

@@ -1,9 +1,8 @@
-// A stand-in for Unity's engine, not Unity: only the members that this project calls, so that it runs outside Unity.
+// A plain stand-in for Unity, not Unity: only the members that this project calls.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    // Keeps its keys in memory for the run.
     public static class PlayerPrefs
     {
         static readonly Dictionary<string, object> keys = new Dictionary<string, object>();
@@ -14,15 +13,24 @@ namespace UnityEngine
         public static bool HasKey(string key) { return keys.ContainsKey(key); }
     }
 
-    // Known by its hierarchy path, such as "Main Camera/Canvas/ToolsBtns".
+    // Known by its hierarchy path.
     public class GameObject
     {
-        static readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
-        public GameObject(string path) { scene[path] = this; }
+        internal static readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
+        public GameObject(string path) { scene[path] = this; transform = new Transform { path = path, gameObject = this }; }
         public bool activeSelf { get; private set; } = true;
         public GameObject gameObject { get { return this; } }
+        public Transform transform { get; }
         // As in Unity, only an active object is found.
         public static GameObject Find(string path) { return scene.TryGetValue(path, out GameObject o) && o.activeSelf ? o : null; }
         public void SetActive(bool value) { activeSelf = value; }
+    }
+
+    // As in Unity, Find also finds an inactive child.
+    public class Transform
+    {
+        internal string path;
+        public GameObject gameObject;
+        public Transform Find(string name) { return GameObject.scene.GetValueOrDefault(path + "/" + name)?.transform; }
     }
 }

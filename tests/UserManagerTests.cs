@@ -47,7 +47,8 @@ public class UserManagerTests
     [Fact]
     public void ShowLostShowsPanelAndHidesTools()
     {
-        GameObject lost = new GameObject("Main Camera/Canvas/LostUIPanel");
+        new GameObject("Main Camera/Canvas");
+        GameObject lost = new GameObject("Main Camera/Canvas/LostUIPanel"); lost.SetActive(false);
         GameObject tools = new GameObject("Main Camera/Canvas/ToolsBtns");
         user.ShowLost();
         Assert.Equal(1, user.GameStatus);
