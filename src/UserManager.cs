@@ -8,7 +8,7 @@ public class UserManager
     //最高分
     public int MaxScore { get { return PlayerPrefs.GetInt("MaxScore"); } set { PlayerPrefs.SetInt("MaxScore", value); } }
     //唯一用户id
-    public string UserID { get { return _ID(); } set { PlayerPrefs.SetString("userID", value); } }
+    public string UserID { get { return GetUserID(); } set { PlayerPrefs.SetString("userID", value); } }
     //最大消除数
     public int keepMergeMaxCount { get { return PlayerPrefs.GetInt("keepMergeMaxCount"); } set { PlayerPrefs.SetInt("keepMergeMaxCount", value); } }
     public int GameStatus;  // 游戏状态
@@ -31,7 +31,7 @@ public class UserManager
     /// <summary>
     /// 获取唯一id
     /// </summary>
-    string _ID()
+    string GetUserID()
     {
         // GetString returns an empty string when the key is absent, which triggers generating a
         // new id.
