@@ -20,12 +20,12 @@ public class UserManager
     public static UserManager Instance { get { if (instance == null) { instance = new UserManager(); } return instance; } }
     private static readonly object _lock = new object();
     private string id;
-    private string propKey = "prop01";
+    private string prop1Key = "prop01";
     /// <summary>
     /// First read of a missing key stores 2 and returns it, so both power-ups start at two; later
     /// sets overwrite, including to zero.
     /// </summary>
-    public int Prop01 { get { if (!(PlayerPrefs.HasKey(propKey))) { PlayerPrefs.SetInt(propKey, 2); } return PlayerPrefs.GetInt(propKey); } set { PlayerPrefs.SetInt(propKey, value); } }
+    public int Prop01 { get { if (!(PlayerPrefs.HasKey(prop1Key))) { PlayerPrefs.SetInt(prop1Key, 2); } return PlayerPrefs.GetInt(prop1Key); } set { PlayerPrefs.SetInt(prop1Key, value); } }
     private string prop2Key = "prop02";
     public int Prop02 { get { if (!(PlayerPrefs.HasKey(prop2Key))) { PlayerPrefs.SetInt(prop2Key, 2); } return PlayerPrefs.GetInt(prop2Key); } set { PlayerPrefs.SetInt(prop2Key, value); } }
     /// <summary>
