@@ -25,9 +25,9 @@ public class UserManager
     /// First read of a missing key stores 2 and returns it, so both power-ups start at two; later
     /// sets overwrite, including to zero.
     /// </summary>
-    public int Prop01 { get { if (!(PlayerPrefs.HasKey(prop1Key))) { PlayerPrefs.SetInt(prop1Key, 2); } return PlayerPrefs.GetInt(prop1Key); } set { PlayerPrefs.SetInt(prop1Key, value); } }
+    public int Prop01 { get { if (!PlayerPrefs.HasKey(prop1Key)) { PlayerPrefs.SetInt(prop1Key, 2); } return PlayerPrefs.GetInt(prop1Key); } set { PlayerPrefs.SetInt(prop1Key, value); } }
     private string prop2Key = "prop02";
-    public int Prop02 { get { if (!(PlayerPrefs.HasKey(prop2Key))) { PlayerPrefs.SetInt(prop2Key, 2); } return PlayerPrefs.GetInt(prop2Key); } set { PlayerPrefs.SetInt(prop2Key, value); } }
+    public int Prop02 { get { if (!PlayerPrefs.HasKey(prop2Key)) { PlayerPrefs.SetInt(prop2Key, 2); } return PlayerPrefs.GetInt(prop2Key); } set { PlayerPrefs.SetInt(prop2Key, value); } }
     /// <summary>
     /// 获取唯一id
     /// </summary>
@@ -52,6 +52,6 @@ public class UserManager
     {
         // Find only locates active objects, so the hidden panel is found under its active Canvas.
         UserManager.Instance.GameStatus = 1; GameObject.Find("Main Camera/Canvas").transform.Find("LostUIPanel").gameObject.SetActive(true);
-        GameObject.Find("Main Camera/Canvas/ToolsBtns").gameObject.SetActive(false);
+        GameObject.Find("Main Camera/Canvas/ToolsBtns").SetActive(false);
     }
 }

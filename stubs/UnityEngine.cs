@@ -19,7 +19,6 @@ namespace UnityEngine
         internal static readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
         public GameObject(string path) { scene[path] = this; transform = new Transform { path = path, gameObject = this }; }
         public bool activeSelf { get; private set; } = true;
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get; }
         // As in Unity, only an active object is found.
         public static GameObject Find(string path) { return scene.TryGetValue(path, out GameObject o) && o.activeSelf ? o : null; }
